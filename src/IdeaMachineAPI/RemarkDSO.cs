@@ -8,6 +8,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using System.Data.Linq.Mapping;
+using DataModel;
 
 namespace IdeaMachineAPI
 {

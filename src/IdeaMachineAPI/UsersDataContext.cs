@@ -6,6 +6,7 @@ namespace IdeaMachineAPI
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;
+	using DataModel;
 
 	/// <summary>
 	/// Data context for the users table; the remark DSO opens one of these on every read of User.
