@@ -15,23 +15,35 @@ namespace IdeaMachine.Tests
 
 		public StandIn()
 		{
-			string root = AppDomain.CurrentDomain.BaseDirectory;
-			while (!File.Exists(Path.Combine(root, "IdeaMachine.sln")))
-				root = Path.GetDirectoryName(root.TrimEnd('/'));
+			string root = Root();
 			Process.Start(new ProcessStartInfo("dotnet", "build stubs/SqlServer -v q") { WorkingDirectory = root, UseShellExecute = false }).WaitForExit();
 			process = Process.Start(new ProcessStartInfo("dotnet", $"stubs/SqlServer/bin/SqlServer.dll {Port} src/DataModel/IdeaMachine.sql")
 			{
 				WorkingDirectory = root,
 				UseShellExecute = false,
 			});
+			WaitForPort(Port, process);
+		}
+
+		/// <summary>The checkout's top folder, where IdeaMachine.sln is.</summary>
+		public static string Root()
+		{
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(Path.Combine(root, "IdeaMachine.sln")))
+				root = Path.GetDirectoryName(root.TrimEnd('/'));
+			return root;
+		}
+
+		public static void WaitForPort(int port, Process server)
+		{
 			for (var waited = Stopwatch.StartNew(); ; Thread.Sleep(200))
 			{
 				try
 				{
-					new TcpClient("127.0.0.1", Port).Close();
+					new TcpClient("127.0.0.1", port).Close();
 					return;
 				}
-				catch (SocketException) when (waited.Elapsed < TimeSpan.FromMinutes(2) && !process.HasExited)
+				catch (SocketException) when (waited.Elapsed < TimeSpan.FromMinutes(2) && !server.HasExited)
 				{
 				}
 			}

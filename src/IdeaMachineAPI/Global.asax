@@ -1,0 +1,1 @@
+<%@ Application Inherits="IdeaMachineAPI.Global" Language="C#" %>
