@@ -229,6 +229,7 @@ namespace DataModel
 			}
 		}
 		
+		[global::System.Runtime.Serialization.IgnoreDataMember]
 		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="user_remark", Storage="_remarks", ThisKey="email", OtherKey="author")]
 		public EntitySet<remark> remarks
 		{
@@ -247,6 +248,7 @@ namespace DataModel
 		/// <summary>
 		/// Ideas this user wrote: matched by email against idea.author.
 		/// </summary>
+		[global::System.Runtime.Serialization.IgnoreDataMember]
 		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="user_idea", Storage="_ideas", ThisKey="email", OtherKey="author")]
 		public EntitySet<idea> ideas
 		{
@@ -264,6 +266,7 @@ namespace DataModel
 		/// Ideas this user claimed: matched by email against idea.claimer, separate from the ideas
 		/// they authored.
 		/// </summary>
+		[global::System.Runtime.Serialization.IgnoreDataMember]
 		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="user_idea1", Storage="_ideas1", ThisKey="email", OtherKey="claimer")]
 		public EntitySet<idea> ideas1
 		{
@@ -280,6 +283,7 @@ namespace DataModel
 		/// <summary>
 		/// Per-user rating, claim and favourite rows, matched by email against user_idea.user_id.
 		/// </summary>
+		[global::System.Runtime.Serialization.IgnoreDataMember]
 		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="user_user_idea", Storage="_user_ideas", ThisKey="email", OtherKey="user_id")]
 		public EntitySet<user_idea> user_ideas
 		{

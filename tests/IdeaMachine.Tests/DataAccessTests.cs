@@ -43,10 +43,10 @@ namespace IdeaMachine.Tests
 
 			tags.tags.First(t => t.guid == "t1").tagtext = "blue";
 			tags.SubmitChanges();
-			Assert.Equal("blue", new TagDataContext().tags.First().tagtext);
+			Assert.Equal("blue", new TagDataContext().tags.First(t => t.guid == "t1").tagtext);
 			remarks.remarks.DeleteOnSubmit(remarks.remarks.First(r => r.guid == "r1"));
 			remarks.SubmitChanges();
-			Assert.Equal(new[] { "r2" }, new RemarkDataContext().remarks.Select(r => r.guid).ToArray());
+			Assert.Equal(new[] { "r2" }, new RemarkDataContext().remarks.Where(r => r.idea_id == "i1").Select(r => r.guid).ToArray());
 		}
 	}
 }
