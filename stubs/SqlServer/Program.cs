@@ -218,8 +218,6 @@ class Session
 				object? value = length switch
 				{
 					0 => null,
-					1 => (long)m[p],
-					2 => (long)BitConverter.ToInt16(m, p),
 					4 => (long)BitConverter.ToInt32(m, p),
 					_ => BitConverter.ToInt64(m, p),
 				};
