@@ -84,6 +84,11 @@ class Session
 				Send();
 			}
 		}
+		catch (Exception e) when (e is not IOException)
+		{
+			// What the stand-in does not speak ends this connection only.
+			Console.Error.WriteLine(e.Message);
+		}
 		catch (IOException)
 		{
 		}
