@@ -134,15 +134,16 @@ class Session
 		var data = reply.ToArray();
 		reply.SetLength(0);
 		byte id = 1;
-		for (int offset = 0; offset < data.Length || offset == 0; offset += PacketSize - 8)
+		int offset = 0;
+		bool last;
+		do
 		{
 			int length = Math.Min(PacketSize - 8, data.Length - offset);
-			bool last = offset + length >= data.Length;
+			last = offset + length == data.Length;
 			stream.Write(new byte[] { 4, (byte)(last ? 1 : 0), (byte)((length + 8) >> 8), (byte)(length + 8), 0, 0, id++, 0 });
 			stream.Write(data, offset, length);
-			if (last)
-				break;
-		}
+			offset += length;
+		} while (!last);
 	}
 
 	void PreLogin()
@@ -268,17 +269,19 @@ class Session
 			Done(0xFD, 0x02, 0);
 			return;
 		}
-		if (change == 8)
+		bool begin = change == 8;
+		if (begin)
 			transaction = Interlocked.Increment(ref transactions);
+		// The descriptor is the new value of a begin and the old value of a commit or rollback.
 		Token(0xE3, w =>
 		{
 			w.Write((byte)change);
-			w.Write((byte)(change == 8 ? 8 : 0));
-			if (change == 8)
-				w.Write(transaction);
-			w.Write((byte)(change == 8 ? 0 : 8));
-			if (change != 8)
-				w.Write(transaction);
+			foreach (bool descriptor in new[] { begin, !begin })
+			{
+				w.Write((byte)(descriptor ? 8 : 0));
+				if (descriptor)
+					w.Write(transaction);
+			}
 		});
 		Done(0xFD, 0, 0);
 	}

@@ -18,23 +18,11 @@ namespace IdeaMachine.Tests
 			return Encoding.UTF8.GetString(stream.ToArray());
 		}
 
-		static void Store(user author, object row)
+		static void StoreUser(user author)
 		{
 			var users = new UsersDataContext();
 			users.users.InsertOnSubmit(author);
 			users.SubmitChanges();
-			if (row is IdeaMachineAPI.idea idea)
-			{
-				var ideas = new IdeaDataContext();
-				ideas.ideas.InsertOnSubmit(idea);
-				ideas.SubmitChanges();
-			}
-			else
-			{
-				var remarks = new RemarkDataContext();
-				remarks.remarks.InsertOnSubmit((IdeaMachineAPI.remark)row);
-				remarks.SubmitChanges();
-			}
 		}
 
 		// Job 4: the idea reply carries the author found by e-mail, password cleared; without such a user it fails.
@@ -44,7 +32,10 @@ namespace IdeaMachine.Tests
 			var reply = new IdeaDSO { Status = new Status { Stat = "OK" }, Idea = new IdeaMachineAPI.idea { guid = "d1", name = "Bees" }, HasRated = 1, ClaimerUserName = "gil" };
 			reply.User = new user { email = "eve@example.org" };
 			Assert.Equal("eve@example.org", reply.Idea.author);
-			Store(new user { email = "eve@example.org", password = "secret", username = "eve" }, reply.Idea);
+			StoreUser(new user { email = "eve@example.org", password = "secret", username = "eve" });
+			var ideas = new IdeaDataContext();
+			ideas.ideas.InsertOnSubmit(reply.Idea);
+			ideas.SubmitChanges();
 
 			string json = Json(reply);
 			Assert.StartsWith("{\"ClaimerUserName\":\"gil\",\"HasRated\":1,\"Idea\":{\"author\":\"eve@example.org\",", json);
@@ -61,7 +52,10 @@ namespace IdeaMachine.Tests
 		{
 			var reply = new RemarkDSO { Status = new Status { Stat = "OK" }, Remark = new IdeaMachineAPI.remark { guid = "f1", text = "Agreed" } };
 			reply.User = new user { email = "fay@example.org" };
-			Store(new user { email = "fay@example.org", password = "pw", username = "fay", score = 3 }, reply.Remark);
+			StoreUser(new user { email = "fay@example.org", password = "pw", username = "fay", score = 3 });
+			var remarks = new RemarkDataContext();
+			remarks.remarks.InsertOnSubmit(reply.Remark);
+			remarks.SubmitChanges();
 
 			string json = Json(reply);
 			Assert.StartsWith("{\"Remark\":{\"author\":\"fay@example.org\",\"created_at\":null,\"guid\":\"f1\",\"idea_id\":null,\"text\":\"Agreed\"},\"Status\":{\"Message\":null,\"Stat\":\"OK\"},\"User\":{\"created_at\":null,\"email\":\"fay@example.org\",", json);
