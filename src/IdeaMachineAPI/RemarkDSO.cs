@@ -40,8 +40,9 @@ namespace IdeaMachineAPI
         public user User
         {
             // Opens a new users context per read and matches the author by email; First throws if
-            // Remark is null or no user has that email.
-            get { return (from x in new UsersDataContext().users where x.email.Equals(Remark.author) select x).First(); }
+            // Remark is null or no user has that email. The password is cleared on the returned copy so
+            // it is never serialized; nothing is submitted, so the stored value is untouched.
+            get { user author = (from x in new UsersDataContext().users where x.email.Equals(Remark.author) select x).First(); author.password = null; return author; }
             // Only copies the email into the remark's author; the user object itself is not
             // stored.
             set { this.Remark.author = value.email; }

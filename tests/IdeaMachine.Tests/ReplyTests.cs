@@ -46,7 +46,7 @@ namespace IdeaMachine.Tests
 			Assert.IsType<System.InvalidOperationException>(Assert.ThrowsAny<System.Exception>(() => Json(reply)).GetBaseException());
 		}
 
-		// Job 5: the remark reply carries the remark and its author's record.
+		// Job 5: the remark reply carries the remark and its author's record, password cleared.
 		[Fact]
 		public void RemarkReplyCarriesItsAuthor()
 		{
@@ -59,7 +59,7 @@ namespace IdeaMachine.Tests
 
 			string json = Json(reply);
 			Assert.StartsWith("{\"Remark\":{\"author\":\"fay@example.org\",\"created_at\":null,\"guid\":\"f1\",\"idea_id\":null,\"text\":\"Agreed\"},\"Status\":{\"Message\":null,\"Stat\":\"OK\"},\"User\":{\"created_at\":null,\"email\":\"fay@example.org\",", json);
-			Assert.EndsWith("\"score\":3,\"username\":\"fay\"}}", json);
+			Assert.EndsWith("\"password\":null,\"score\":3,\"username\":\"fay\"}}", json);
 		}
 
 		// Job 6: tag, tag link and user statistics replies carry the values set, under the declared names.
