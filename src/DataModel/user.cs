@@ -45,20 +45,20 @@ namespace DataModel
     partial void OnLoaded();
     partial void OnValidate(System.Data.Linq.ChangeAction action);
     partial void OnCreated();
-    partial void OnemailhangingChanging(string value);
-    partial void OnemailhangingChanged();
-    partial void OnpasswordhangingChanging(string value);
-    partial void OnpasswordhangingChanged();
-    partial void OnusernamehangingChanging(string value);
-    partial void OnusernamehangingChanged();
-    partial void Oncreated_athangingChanging(string value);
-    partial void Oncreated_athangingChanged();
-    partial void OnscorehangingChanging(System.Nullable<int> value);
-    partial void OnscorehangingChanged();
-    partial void OnmaxclaimshangingChanging(System.Nullable<int> value);
-    partial void OnmaxclaimshangingChanged();
-    partial void OnmessagehangingChanging(System.Nullable<int> value);
-    partial void OnmessagehangingChanged();
+    partial void OnemailChanging(string value);
+    partial void OnemailChanged();
+    partial void OnpasswordChanging(string value);
+    partial void OnpasswordChanged();
+    partial void OnusernameChanging(string value);
+    partial void OnusernameChanged();
+    partial void Oncreated_atChanging(string value);
+    partial void Oncreated_atChanged();
+    partial void OnscoreChanging(System.Nullable<int> value);
+    partial void OnscoreChanged();
+    partial void OnmaxclaimsChanging(System.Nullable<int> value);
+    partial void OnmaxclaimsChanged();
+    partial void OnmessageChanging(System.Nullable<int> value);
+    partial void OnmessageChanged();
     #endregion
 		
 		/// <summary>
@@ -89,11 +89,11 @@ namespace DataModel
 			{
 				if ((this._email != value))
 				{
-					this.OnemailhangingChanging(value);
+					this.OnemailChanging(value);
 					this.SendPropertyChanging();
 					this._email = value;
 					this.SendPropertyChanged("email");
-					this.OnemailhangingChanged();
+					this.OnemailChanged();
 				}
 			}
 		}
@@ -113,11 +113,11 @@ namespace DataModel
 			{
 				if ((this._password != value))
 				{
-					this.OnpasswordhangingChanging(value);
+					this.OnpasswordChanging(value);
 					this.SendPropertyChanging();
 					this._password = value;
 					this.SendPropertyChanged("password");
-					this.OnpasswordhangingChanged();
+					this.OnpasswordChanged();
 				}
 			}
 		}
@@ -137,11 +137,11 @@ namespace DataModel
 			{
 				if ((this._username != value))
 				{
-					this.OnusernamehangingChanging(value);
+					this.OnusernameChanging(value);
 					this.SendPropertyChanging();
 					this._username = value;
 					this.SendPropertyChanged("username");
-					this.OnusernamehangingChanged();
+					this.OnusernameChanged();
 				}
 			}
 		}
@@ -157,11 +157,11 @@ namespace DataModel
 			{
 				if ((this._created_at != value))
 				{
-					this.Oncreated_athangingChanging(value);
+					this.Oncreated_atChanging(value);
 					this.SendPropertyChanging();
 					this._created_at = value;
 					this.SendPropertyChanged("created_at");
-					this.Oncreated_athangingChanged();
+					this.Oncreated_atChanged();
 				}
 			}
 		}
@@ -177,11 +177,11 @@ namespace DataModel
 			{
 				if ((this._score != value))
 				{
-					this.OnscorehangingChanging(value);
+					this.OnscoreChanging(value);
 					this.SendPropertyChanging();
 					this._score = value;
 					this.SendPropertyChanged("score");
-					this.OnscorehangingChanged();
+					this.OnscoreChanged();
 				}
 			}
 		}
@@ -197,11 +197,11 @@ namespace DataModel
 			{
 				if ((this._maxclaims != value))
 				{
-					this.OnmaxclaimshangingChanging(value);
+					this.OnmaxclaimsChanging(value);
 					this.SendPropertyChanging();
 					this._maxclaims = value;
 					this.SendPropertyChanged("maxclaims");
-					this.OnmaxclaimshangingChanged();
+					this.OnmaxclaimsChanged();
 				}
 			}
 		}
@@ -220,11 +220,11 @@ namespace DataModel
 			{
 				if ((this._message != value))
 				{
-					this.OnmessagehangingChanging(value);
+					this.OnmessageChanging(value);
 					this.SendPropertyChanging();
 					this._message = value;
 					this.SendPropertyChanged("message");
-					this.OnmessagehangingChanged();
+					this.OnmessageChanged();
 				}
 			}
 		}

@@ -40,18 +40,18 @@ namespace DataModel
     partial void OnLoaded();
     partial void OnValidate(System.Data.Linq.ChangeAction action);
     partial void OnCreated();
-    partial void Onguidhanging(string value);
-    partial void Onguidhanged();
-    partial void Onidea_idhanging(string value);
-    partial void Onidea_idhanged();
-    partial void Onuser_idhanging(string value);
-    partial void Onuser_idhanged();
-    partial void OnratinghangingChanging(System.Nullable<int> value);
-    partial void OnratinghangingChanged();
-    partial void OnclaimedhangingChanging(System.Nullable<int> value);
-    partial void OnclaimedhangingChanged();
-    partial void OnfavoritedhangingChanging(System.Nullable<int> value);
-    partial void OnfavoritedhangingChanged();
+    partial void OnguidChanging(string value);
+    partial void OnguidChanged();
+    partial void Onidea_idChanging(string value);
+    partial void Onidea_idChanged();
+    partial void Onuser_idChanging(string value);
+    partial void Onuser_idChanged();
+    partial void OnratingChanging(System.Nullable<int> value);
+    partial void OnratingChanged();
+    partial void OnclaimedChanging(System.Nullable<int> value);
+    partial void OnclaimedChanged();
+    partial void OnfavoritedChanging(System.Nullable<int> value);
+    partial void OnfavoritedChanged();
     #endregion
 		
 		/// <summary>
@@ -81,11 +81,11 @@ namespace DataModel
 				// Setting the same value raises no notifications and marks nothing as changed.
 				if ((this._guid != value))
 				{
-					this.Onguidhanging(value);
+					this.OnguidChanging(value);
 					this.SendPropertyChanging();
 					this._guid = value;
 					this.SendPropertyChanged("guid");
-					this.Onguidhanged();
+					this.OnguidChanged();
 				}
 			}
 		}
@@ -108,11 +108,11 @@ namespace DataModel
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
-					this.Onidea_idhanging(value);
+					this.Onidea_idChanging(value);
 					this.SendPropertyChanging();
 					this._idea_id = value;
 					this.SendPropertyChanged("idea_id");
-					this.Onidea_idhanged();
+					this.Onidea_idChanged();
 				}
 			}
 		}
@@ -134,11 +134,11 @@ namespace DataModel
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
-					this.Onuser_idhanging(value);
+					this.Onuser_idChanging(value);
 					this.SendPropertyChanging();
 					this._user_id = value;
 					this.SendPropertyChanged("user_id");
-					this.Onuser_idhanged();
+					this.Onuser_idChanged();
 				}
 			}
 		}
@@ -156,11 +156,11 @@ namespace DataModel
 				// counts as a change.
 				if ((this._rating != value))
 				{
-					this.OnratinghangingChanging(value);
+					this.OnratingChanging(value);
 					this.SendPropertyChanging();
 					this._rating = value;
 					this.SendPropertyChanged("rating");
-					this.OnratinghangingChanged();
+					this.OnratingChanged();
 				}
 			}
 		}
@@ -177,11 +177,11 @@ namespace DataModel
 			{
 				if ((this._claimed != value))
 				{
-					this.OnclaimedhangingChanging(value);
+					this.OnclaimedChanging(value);
 					this.SendPropertyChanging();
 					this._claimed = value;
 					this.SendPropertyChanged("claimed");
-					this.OnclaimedhangingChanged();
+					this.OnclaimedChanged();
 				}
 			}
 		}
@@ -197,11 +197,11 @@ namespace DataModel
 			{
 				if ((this._favorited != value))
 				{
-					this.OnfavoritedhangingChanging(value);
+					this.OnfavoritedChanging(value);
 					this.SendPropertyChanging();
 					this._favorited = value;
 					this.SendPropertyChanged("favorited");
-					this.OnfavoritedhangingChanged();
+					this.OnfavoritedChanged();
 				}
 			}
 		}
