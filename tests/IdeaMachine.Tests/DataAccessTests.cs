@@ -8,7 +8,7 @@ namespace IdeaMachine.Tests
 	[Collection("database")]
 	public class DataAccessTests
 	{
-		// Job 2: every per-table context stores, queries, changes and deletes rows through its default constructor.
+		// Every per-table context stores, queries, changes and deletes rows through its default constructor.
 		[Fact]
 		public void PerTableContextsStoreQueryChangeAndDeleteRows()
 		{

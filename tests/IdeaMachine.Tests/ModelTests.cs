@@ -8,7 +8,7 @@ namespace IdeaMachine.Tests
 	[Collection("database")]
 	public class ModelTests
 	{
-		// Job 3: linking objects keeps their keys in step, the links are stored and walked both ways.
+		// Linking objects keeps their keys in step, the links are stored and walked both ways.
 		[Fact]
 		public void AssociationsKeepKeysInStepAndWalkBothWays()
 		{

@@ -25,7 +25,7 @@ namespace IdeaMachine.Tests
 			users.SubmitChanges();
 		}
 
-		// Job 4: the idea reply carries the author found by e-mail, password cleared; without such a user it fails.
+		// The idea reply carries the author found by e-mail, password cleared; without such a user it fails.
 		[Fact]
 		public void IdeaReplyCarriesItsAuthorWithoutPassword()
 		{
@@ -46,7 +46,7 @@ namespace IdeaMachine.Tests
 			Assert.IsType<System.InvalidOperationException>(Assert.ThrowsAny<System.Exception>(() => Json(reply)).GetBaseException());
 		}
 
-		// Job 5: the remark reply carries the remark and its author's record, password cleared.
+		// The remark reply carries the remark and its author's record, password cleared.
 		[Fact]
 		public void RemarkReplyCarriesItsAuthor()
 		{
@@ -62,7 +62,7 @@ namespace IdeaMachine.Tests
 			Assert.EndsWith("\"password\":null,\"score\":3,\"username\":\"fay\"}}", json);
 		}
 
-		// Job 6: tag, tag link and user statistics replies carry the values set, under the declared names.
+		// Tag, tag link and user statistics replies carry the values set, under the declared names.
 		[Fact]
 		public void TagTagIdeaAndUserInfoRepliesCarryTheirValues()
 		{

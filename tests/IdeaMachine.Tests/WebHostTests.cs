@@ -41,7 +41,7 @@ namespace IdeaMachine.Tests
 			return (HttpWebResponse)request.GetResponse();
 		}
 
-		// Job 1: a preflight is answered at once with the CORS headers; every other response carries Allow-Origin.
+		// A preflight is answered at once with the CORS headers; every other response carries Allow-Origin.
 		[Fact]
 		public void PreflightIsAnsweredAndEveryResponseAllowsAnyOrigin()
 		{
